@@ -1,0 +1,11 @@
+using GoogleMobileAds.Common;
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Unknown comes first, so it is the default value.
+    /// </summary>
+    public enum Gender { Unknown, Male, Female };
+
+    public enum NativeAdType { CustomTemplate };
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class StartCamera : MonoBehaviour 
+{
+    private RCC_Camera camerascript;
+
+	void Start () 
+    {
+        camerascript.ChangeCamera();
+	}
+
+	void Update () 
+    {
+		
+	}
+
+}
