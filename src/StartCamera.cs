@@ -6,6 +6,7 @@ public class StartCamera : MonoBehaviour
 
 	void Start () 
     {
+        camerascript = GetComponent<RCC_Camera>();
         camerascript.ChangeCamera();
 	}
 
