@@ -49,6 +49,8 @@ public class carpurchase : MonoBehaviour
         // Key "Car" + index set to 1 marks ownership for checkPurchased.
         PlayerPrefs.SetInt("Car" + CharacterSelection.index, 1);
         userMoneyText.text = userMoney.ToString();
+        // Buttons are refreshed only after a purchase, so the message below stays showing.
+        CharacterSelection.checkPurchased();
         }
 
         else
@@ -56,8 +58,5 @@ public class carpurchase : MonoBehaviour
             yetersizParaText.SetActive(true);
             print("Yetersiz para");
         }
-
-        // Buttons are refreshed after both outcomes.
-        CharacterSelection.checkPurchased();
     }
 }
