@@ -112,4 +112,183 @@ public class GarageTests : SceneTest
         Assert.True(selection.buyButton.activeSelf);
         Assert.Equal("800", purchase.carMoneyText.text);
     }
+
+    [Fact]
+    public void DriftMapShopUnlocksBoughtMapsAndBuysOnlyWithEnoughMoney()
+    {
+        PlayerPrefs.SetInt("Money", 500);
+        PlayerPrefs.SetInt("DriftMap1", 1);
+        PlayerPrefs.SetInt("DriftMap4", 1);
+        PlayerPrefs.SetInt("DriftBestPoint", 4321);
+        driftbuy shop = Filled<driftbuy>();
+        foreach (GameObject locked in new[] { shop.B2, shop.B3, shop.B4, shop.B5, shop.B6, shop.B7 }) locked.SetActive(true);
+        shop.bestPoint = Add<Text>();
+        Engine.Frame();
+        Assert.Equal(new[] { "D3", "D6", "B2", "B4", "B5", "B7" }, Shown(shop));
+        Assert.Equal("BEST SCORE: 4321", shop.bestPoint.text);
+
+        shop.PurchaseButtonDriftArena(300);
+        Assert.Equal(200, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, PlayerPrefs.GetInt("DriftMap5"));
+        shop.PurchaseButtonDExtreme(300);
+        Assert.Equal(200, PlayerPrefs.GetInt("Money"));
+        Assert.False(PlayerPrefs.HasKey("DriftMap3"));
+        Assert.Equal(new[] { "D3", "D6", "D7", "B2", "B4", "B5", "yetersizParaText" }, Shown(shop));
+    }
+
+    [Theory]
+    [InlineData("PurchaseButtonDriftplus", "DriftMap0", "D2")]
+    [InlineData("PurchaseButtonHighwaysunny", "DriftMap1", "D3")]
+    [InlineData("PurchaseButtonDriftLiman", "DriftMap2", "D4")]
+    [InlineData("PurchaseButtonDExtreme", "DriftMap3", "D5")]
+    [InlineData("PurchaseButtonDriftCity", "DriftMap4", "D6")]
+    [InlineData("PurchaseButtonDriftArena", "DriftMap5", "D7")]
+    public void EachDriftMapPurchaseSavesAndUnlocksItsOwnMap(string button, string key, string map)
+    {
+        PlayerPrefs.SetInt("Money", 500);
+        driftbuy shop = Filled<driftbuy>(true);
+        typeof(driftbuy).GetMethod(button).Invoke(shop, new object[] { 500 });
+        Assert.Equal(0, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, PlayerPrefs.GetInt(key));
+        Assert.DoesNotContain("B" + map.Substring(1), Shown(shop));
+        Assert.Contains(map, Shown(shop));
+    }
+
+    [Fact]
+    public void PaintPickersShowOnlyTheirOwnCarsObjects()
+    {
+        GarageControl garage = Filled<GarageControl>();
+        string[] cars = { "Golf", "Ford", "Volvo", "Bentley", "Dodge", "Audi", "Porsche", "Ferrari", "Bmw" };
+        for (int i = 0; i < cars.Length; i++)
+        {
+            int n = i + 1;
+            string picker = (cars[i] == "Bmw" ? "BMW" : cars[i]) + "icinColorsel";
+            typeof(GarageControl).GetMethod("PaintOn" + cars[i]).Invoke(garage, null);
+            Assert.Equal(new[] { picker, "BG" + n, "R" + n, "G" + n, "B" + n, cars[i] + "Off" }, Shown(garage));
+            typeof(GarageControl).GetMethod("PaintOff" + cars[i]).Invoke(garage, null);
+            Assert.Equal(new[] { cars[i] + "On" }, Shown(garage));
+            GameObject.Find(cars[i] + "On").SetActive(false);
+        }
+    }
+
+    [Fact]
+    public void GarageDoorOpensAndTheEntryLoadsTheCarMenuThreeSecondsLater()
+    {
+        GarageDis door = Filled<GarageDis>(true);
+        door.kapiAcilan.SetActive(false);
+        GarageTrigger entry = Add<GarageTrigger>();
+        Collider car = Add<Collider>();
+        door.gameObject.SendMessage("OnTriggerEnter", car);
+        Assert.Equal(new[] { "kapiAcilan" }, Shown(door));
+
+        entry.gameObject.SendMessage("OnTriggerEnter", car);
+        Engine.Run(2.9);
+        Assert.Equal("", Application.loadedLevelName);
+        Engine.Run(0.2);
+        Assert.Equal("carmenu", Application.loadedLevelName);
+    }
+
+    /// <summary>
+    /// The pause menu, with the tagged music, the three control buttons and six sprites.
+    /// </summary>
+    Paused PauseMenu()
+    {
+        Paused menu = Filled<Paused>(true);
+        menu.musicToggle = Add<Toggle>();
+        menu.soundToggle = Add<Toggle>();
+        AudioSource music = Add<AudioSource>("Music");
+        music.gameObject.tag = "Music";
+        music.Play();
+        menu.tiltControl = Add<Button>();
+        menu.steeringWheelControl = Add<Button>();
+        menu.buttonControl = Add<Button>();
+        foreach (Button b in new[] { menu.tiltControl, menu.steeringWheelControl, menu.buttonControl }) b.gameObject.AddComponent<Image>();
+        menu.controlSprites = new[] { new Sprite(), new Sprite(), new Sprite(), new Sprite(), new Sprite(), new Sprite() };
+        return menu;
+    }
+
+    [Fact]
+    public void PauseMenuAppliesSavedSettingsPausesAndSwitchesControls()
+    {
+        PlayerPrefs.SetString("ControlType", "Tilt");
+        PlayerPrefs.SetInt("Music", 1);
+        Paused menu = PauseMenu();
+        Engine.Frame();
+        Assert.True(RCC_Settings.Instance.useAccelerometerForSteering);
+        Assert.Same(menu.controlSprites[4], menu.tiltControl.image.sprite);
+        Assert.True(menu.musicToggle.isOn);
+        Assert.False(menu.soundToggle.isOn);
+
+        menu.PauseGame();
+        Assert.Equal(0.000001f, Time.timeScale);
+        Assert.False(menu.RCCCanvas.activeSelf);
+        menu.PlayGame();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(menu.RCCCanvas.activeSelf && !menu.Panel.activeSelf);
+
+        menu.Music();
+        Assert.False(menu.music.isPlaying);
+        menu.soundToggle.isOn = true;
+        menu.Sound();
+        Assert.True(AudioListener.pause);
+        Assert.Equal(1, PlayerPrefs.GetInt("Sound"));
+
+        menu.Control("Steering Wheel");
+        Assert.True(RCC_Settings.Instance.useSteeringWheelForSteering);
+        Assert.False(RCC_Settings.Instance.useAccelerometerForSteering);
+        Assert.Same(menu.controlSprites[3], menu.steeringWheelControl.image.sprite);
+        Assert.Same(menu.controlSprites[1], menu.tiltControl.image.sprite);
+        Assert.Equal("Steering Wheel", PlayerPrefs.GetString("ControlType"));
+
+        menu.Control("Buttons");
+        Assert.False(RCC_Settings.Instance.useSteeringWheelForSteering);
+        Assert.Same(menu.controlSprites[5], menu.buttonControl.image.sprite);
+    }
+
+    [Fact]
+    public void PauseMenuSavesAnUnknownControlLeavingTheSteeringAlone()
+    {
+        Paused menu = PauseMenu();
+        Engine.Frame();
+        menu.Control("Tilt");
+        menu.Control("Joystick");
+        Assert.True(RCC_Settings.Instance.useAccelerometerForSteering);
+        Assert.Same(menu.controlSprites[4], menu.tiltControl.image.sprite);
+        Assert.Equal("Joystick", PlayerPrefs.GetString("ControlType"));
+    }
+
+    [Fact]
+    public void PauseMenuPanelsAndSceneButtons()
+    {
+        Engine.Reset("Level2");
+        Paused menu = PauseMenu();
+        menu.ControlsOn();
+        Assert.True(menu.ControlsPanel.activeSelf);
+        Assert.False(menu.NearPanel.activeSelf || menu.BottomPanel.activeSelf);
+        menu.ControlsOff();
+        Assert.False(menu.ControlsPanel.activeSelf);
+        menu.optionson();
+        Assert.False(menu.menu.activeSelf);
+        menu.optionsoff();
+        Assert.True(menu.menu.activeSelf);
+
+        menu.PauseGame();
+        menu.Restart();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(menu.Panel.activeSelf || menu.endoftime.activeSelf || menu.driftcanvas.activeSelf);
+        Engine.Run(0.1);
+        Assert.False(menu.gameObject);
+        Assert.Equal("Level2", Application.loadedLevelName);
+        menu.MainMenu();
+        Engine.Run(0.1);
+        Assert.Equal("mainmenu", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void DriftPanelOpens()
+    {
+        DriftSelect select = Filled<DriftSelect>();
+        select.driftpanelon();
+        Assert.True(select.driftpanel.activeSelf);
+    }
 }

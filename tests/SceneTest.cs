@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -30,5 +32,29 @@ public abstract class SceneTest
     protected static T Add<T>(string name = null) where T : Component, new()
     {
         return Obj(name ?? typeof(T).Name).AddComponent<T>();
+    }
+
+    /// <summary>
+    /// Adds a T whose GameObject fields each hold a new object named as the field.
+    /// </summary>
+    protected static T Filled<T>(bool active = false) where T : Component, new()
+    {
+        T component = Add<T>();
+        foreach (FieldInfo f in typeof(T).GetFields().Where(f => f.FieldType == typeof(GameObject)))
+        {
+            f.SetValue(component, Obj(f.Name, active));
+        }
+        return component;
+    }
+
+    /// <summary>
+    /// The names of the active objects that the components' GameObject fields hold.
+    /// </summary>
+    protected static string[] Shown(params Component[] owners)
+    {
+        return owners.SelectMany(o => o.GetType().GetFields()
+                .Where(f => f.FieldType == typeof(GameObject))
+                .Select(f => (GameObject)f.GetValue(o)))
+            .Where(g => g.activeSelf).Select(g => g.name).ToArray();
     }
 }
