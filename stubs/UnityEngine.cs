@@ -54,7 +54,7 @@ namespace UnityEngine
         {
             active = value;
             // Routines end when their object is made inactive.
-            Engine.routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
+            if (!value) Engine.routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
         }
 
         public T AddComponent<T>() where T : Component, new()
@@ -445,7 +445,10 @@ namespace UnityEngine.Networking
 {
     public class NetworkBehaviour : MonoBehaviour
     {
-        public bool isLocalPlayer { get; set; }
+        /// <summary>
+        /// No network: never the local player.
+        /// </summary>
+        public bool isLocalPlayer { get { return false; } }
 
         public virtual bool OnSerialize(NetworkWriter writer, bool initialState)
         {
