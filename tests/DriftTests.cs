@@ -36,7 +36,7 @@ public class DriftTests : SceneTest
         drift.CareerDriftMoney = Add<Text>();
     }
 
-    void Drift(double seconds)
+    void DriftFor(double seconds)
     {
         car.driftingNow = true;
         Engine.Run(seconds);
@@ -88,7 +88,7 @@ public class DriftTests : SceneTest
     {
         Build("Level1");
         PlayerPrefs.SetInt("DriftBestPoint", 100000);
-        Drift(1);
+        DriftFor(1);
         Engine.Run(90);
         int total = drift.totalDriftPoint;
         Assert.InRange(total, 1, 299);
@@ -116,7 +116,7 @@ public class DriftTests : SceneTest
     public void InTheDriftSceneACollisionDropsTheRunningDriftOnly()
     {
         Build("Drift");
-        Drift(1);
+        DriftFor(1);
         int banked = drift.totalDriftPoint;
         car.driftingNow = true;
         Engine.Run(1);
