@@ -21,7 +21,7 @@ public class EffectPurchase : MonoBehaviour {
 		if(PlayerPrefs.HasKey("Money")){
 			userMoney = PlayerPrefs.GetInt("Money");
 		}else{
-			PlayerPrefs.SetInt("Effect0",1);
+			PlayerPrefs.SetInt("Drift0",1);
 		}
 
 		userMoneyText.text = userMoney.ToString();

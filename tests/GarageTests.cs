@@ -84,6 +84,9 @@ public class GarageTests : SceneTest
     [Fact]
     public void EffectPurchaseBuysWithEnoughMoneyAndShowsTheMessageWithout()
     {
+        // A first run, with no saved money, owns effect 0.
+        Add<EffectPurchase>().userMoneyText = Add<Text>();
+        Engine.Frame();
         PlayerPrefs.SetInt("Money", 1000);
         EffectPurchase purchase = Add<EffectPurchase>();
         purchase.EffectsMoney = new[] { 0, 300, 800 };
@@ -95,6 +98,10 @@ public class GarageTests : SceneTest
         selection.selectButton = Obj("select", false);
         selection.buyButton = Obj("buy");
         Engine.Frame();
+        selection.checkPurchased();
+        Assert.Equal(1, PlayerPrefs.GetInt("Drift0"));
+        Assert.True(selection.selectButton.activeSelf);
+        Assert.False(selection.buyButton.activeSelf);
 
         selection.index = 1;
         purchase.PurchaseButton(0);
