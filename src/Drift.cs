@@ -94,8 +94,8 @@ public class Drift : MonoBehaviour
     void FixedUpdate()
     {
         // Scoring and the countdown run in FixedUpdate, so time falls by one physics step's
-        // deltaTime per call.
-        if (Application.loadedLevelName == "Level8" || Application.loadedLevelName == "Level7" || Application.loadedLevelName == "Level6" || Application.loadedLevelName == "Level4" || Application.loadedLevelName == "Level3" || Application.loadedLevelName == "Level2" || Application.loadedLevelName == "Level1" || Application.loadedLevelName == "Drift" || Application.loadedLevelName == "DriftExtreme")
+        // deltaTime per call. They stop once time is up, so a run ends and pays out only once.
+        if (time > 0 && (Application.loadedLevelName == "Level8" || Application.loadedLevelName == "Level7" || Application.loadedLevelName == "Level6" || Application.loadedLevelName == "Level4" || Application.loadedLevelName == "Level3" || Application.loadedLevelName == "Level2" || Application.loadedLevelName == "Level1" || Application.loadedLevelName == "Drift" || Application.loadedLevelName == "DriftExtreme"))
         {
             Drifting();
         }
@@ -138,8 +138,6 @@ public class Drift : MonoBehaviour
         }
         currentPointText.text = "+" + Mathf.CeilToInt(currentDriftPoint).ToString();//mevcut drift puan?m?z? yazd?rd?k
         totalPointText.text = "TOTAL SCORE: " + Mathf.CeilToInt(totalDriftPoint).ToString();//toplam drift puan?m?z? yazd?racak,
-        // Time keeps falling below zero after the run ends, so the time <= 0 checks stay true on
-        // every later step.
         time -= Time.deltaTime;    //oyun ba?lang?c? 90 olacak,saceamp time yaka?da		
         // RoundToInt shows the nearest whole second, so 10.4 shows as 10 and 0.4 shows as 0.
         timeLeftText.text = "TIME LEFT: " + timeLeft + Mathf.RoundToInt(time).ToString();//kalan zaman? yazd?rd?k
@@ -147,7 +145,7 @@ public class Drift : MonoBehaviour
         {
             timeLeftText.color = Color.red;        //kalan zaman?n rengini k?rm?z? yapt?k
         }
-        // This block runs on every step once time reaches zero, as the countdown never stops.
+        // This block runs on the step in which time reaches zero; FixedUpdate stops Drifting after it.
         if (time <= 0)//zaman 0 olunca oyun bitiyor
         {
             //game over gelmesi i?in
@@ -484,7 +482,7 @@ public class Drift : MonoBehaviour
             CareerMoneyText.text = "100000";
             PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 100000);
             CareerDriftMoney.text = "TOTAL MONEY: " + Mathf.CeilToInt(100000 + totalDriftPoint / 10).ToString();
-            PlayerPrefs.SetInt("level", 25);
+            PlayerPrefs.SetInt("level", 26);
             RaceEndCars.SetActive(true);
             Camera.SetActive(true);
             RCCcanvas.SetActive(false);
@@ -523,7 +521,7 @@ public class Drift : MonoBehaviour
         if (Application.loadedLevelName == "Drift")
         {
             currentDriftPoint = 0;
-            totalPointText.color = Color.white;
+            totalPointText.color = Color.red;
             // Started by name so it can be stopped by name. It sets the total text back to white
             // after 0.5 s.
             StartCoroutine("TextColor", 0.5f);

@@ -17,8 +17,8 @@ public class LapTimeManager : MonoBehaviour
 
 	void Update () 
 	{
-		// Adds 5 per real second and wraps at 10, so SecondCount rises once every 2 real seconds.
-		MilliCount += Time.deltaTime * 5f;
+		// Adds 10 per second of game time and wraps at 10, so SecondCount rises once a second.
+		MilliCount += Time.deltaTime * 10f;
 		MilliDisplay = MilliCount.ToString ("F0");
 		MilliBox.GetComponent<Text> ().text = "" + MilliDisplay;
 		if (MilliCount >= 10)

@@ -68,11 +68,10 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if(level==2)
         {
-            // For levels 2 to 48, the scene loads only when the saved level equals the clicked
-            // number. It does not load when the saved level is merely at least that number. So,
-            // with a saved level of 5, clicking level 3 logs the message and stays on the menu,
-            // even though Start made that button interactable.
-            if(PlayerPrefs.GetInt("level")==2)
+            // For levels 2 to 48, the scene loads when the saved level is at least the clicked
+            // number, as in Start. So, with a saved level of 5, clicking level 3 loads it, and
+            // clicking level 6 logs the message and stays on the menu.
+            if(PlayerPrefs.GetInt("level")>=2)
             {
                 SceneManager.LoadScene("level");
             }
@@ -86,7 +85,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 3)
         {
-            if (PlayerPrefs.GetInt("level") == 3)
+            if (PlayerPrefs.GetInt("level") >= 3)
             {
                 SceneManager.LoadScene("level");
             }
@@ -98,7 +97,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 4)
         {
-            if (PlayerPrefs.GetInt("level") == 4)
+            if (PlayerPrefs.GetInt("level") >= 4)
             {
                 SceneManager.LoadScene("level");
             }
@@ -110,7 +109,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 5)
         {
-            if (PlayerPrefs.GetInt("level") == 5)
+            if (PlayerPrefs.GetInt("level") >= 5)
             {
                 SceneManager.LoadScene("level");
             }
@@ -122,7 +121,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 6)
         {
-            if (PlayerPrefs.GetInt("level") == 6)
+            if (PlayerPrefs.GetInt("level") >= 6)
             {
                 SceneManager.LoadScene("level");
             }
@@ -134,7 +133,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 7)
         {
-            if (PlayerPrefs.GetInt("level") == 7)
+            if (PlayerPrefs.GetInt("level") >= 7)
             {
                 SceneManager.LoadScene("level");
             }
@@ -146,7 +145,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 8)
         {
-            if (PlayerPrefs.GetInt("level") == 8)
+            if (PlayerPrefs.GetInt("level") >= 8)
             {
                 SceneManager.LoadScene("level");
             }
@@ -158,7 +157,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 9)
         {
-            if (PlayerPrefs.GetInt("level") == 9)
+            if (PlayerPrefs.GetInt("level") >= 9)
             {
                 SceneManager.LoadScene("level");
             }
@@ -170,7 +169,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 10)
         {
-            if (PlayerPrefs.GetInt("level") == 10)
+            if (PlayerPrefs.GetInt("level") >= 10)
             {
                 SceneManager.LoadScene("level");
             }
@@ -182,7 +181,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 11)
         {
-            if (PlayerPrefs.GetInt("level") == 11)
+            if (PlayerPrefs.GetInt("level") >= 11)
             {
                 SceneManager.LoadScene("level");
             }
@@ -194,7 +193,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 12)
         {
-            if (PlayerPrefs.GetInt("level") == 12)
+            if (PlayerPrefs.GetInt("level") >= 12)
             {
                 SceneManager.LoadScene("level");
             }
@@ -206,7 +205,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 13)
         {
-            if (PlayerPrefs.GetInt("level") == 13)
+            if (PlayerPrefs.GetInt("level") >= 13)
             {
                 SceneManager.LoadScene("level");
             }
@@ -218,7 +217,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 14)
         {
-            if (PlayerPrefs.GetInt("level") == 14)
+            if (PlayerPrefs.GetInt("level") >= 14)
             {
                 SceneManager.LoadScene("level");
             }
@@ -230,7 +229,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 15)
         {
-            if (PlayerPrefs.GetInt("level") == 15)
+            if (PlayerPrefs.GetInt("level") >= 15)
             {
                 SceneManager.LoadScene("level");
             }
@@ -242,7 +241,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 16)
         {
-            if (PlayerPrefs.GetInt("level") == 16)
+            if (PlayerPrefs.GetInt("level") >= 16)
             {
                 SceneManager.LoadScene("level");
             }
@@ -254,7 +253,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 17)
         {
-            if (PlayerPrefs.GetInt("level") == 17)
+            if (PlayerPrefs.GetInt("level") >= 17)
             {
                 SceneManager.LoadScene("level");
             }
@@ -266,7 +265,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 18)
         {
-            if (PlayerPrefs.GetInt("level") == 18)
+            if (PlayerPrefs.GetInt("level") >= 18)
             {
                 SceneManager.LoadScene("level");
             }
@@ -278,7 +277,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 19)
         {
-            if (PlayerPrefs.GetInt("level") == 19)
+            if (PlayerPrefs.GetInt("level") >= 19)
             {
                 SceneManager.LoadScene("level");
             }
@@ -290,7 +289,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 20)
         {
-            if (PlayerPrefs.GetInt("level") == 20)
+            if (PlayerPrefs.GetInt("level") >= 20)
             {
                 SceneManager.LoadScene("level");
             }
@@ -302,7 +301,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 21)
         {
-            if (PlayerPrefs.GetInt("level") == 21)
+            if (PlayerPrefs.GetInt("level") >= 21)
             {
                 SceneManager.LoadScene("level");
             }
@@ -314,7 +313,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 22)
         {
-            if (PlayerPrefs.GetInt("level") == 22)
+            if (PlayerPrefs.GetInt("level") >= 22)
             {
                 SceneManager.LoadScene("level");
             }
@@ -326,7 +325,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 23)
         {
-            if (PlayerPrefs.GetInt("level") == 23)
+            if (PlayerPrefs.GetInt("level") >= 23)
             {
                 SceneManager.LoadScene("level");
             }
@@ -338,7 +337,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 24)
         {
-            if (PlayerPrefs.GetInt("level") == 24)
+            if (PlayerPrefs.GetInt("level") >= 24)
             {
                 SceneManager.LoadScene("level");
             }
@@ -350,7 +349,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 25)
         {
-            if (PlayerPrefs.GetInt("level") == 25)
+            if (PlayerPrefs.GetInt("level") >= 25)
             {
                 SceneManager.LoadScene("level");
             }
@@ -362,7 +361,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 26)
         {
-            if (PlayerPrefs.GetInt("level") == 26)
+            if (PlayerPrefs.GetInt("level") >= 26)
             {
                 SceneManager.LoadScene("level");
             }
@@ -374,7 +373,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 27)
         {
-            if (PlayerPrefs.GetInt("level") == 27)
+            if (PlayerPrefs.GetInt("level") >= 27)
             {
                 SceneManager.LoadScene("level");
             }
@@ -386,7 +385,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 28)
         {
-            if (PlayerPrefs.GetInt("level") == 28)
+            if (PlayerPrefs.GetInt("level") >= 28)
             {
                 SceneManager.LoadScene("level");
             }
@@ -398,7 +397,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 29)
         {
-            if (PlayerPrefs.GetInt("level") == 29)
+            if (PlayerPrefs.GetInt("level") >= 29)
             {
                 SceneManager.LoadScene("level");
             }
@@ -410,7 +409,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 30)
         {
-            if (PlayerPrefs.GetInt("level") == 30)
+            if (PlayerPrefs.GetInt("level") >= 30)
             {
                 SceneManager.LoadScene("level");
             }
@@ -422,7 +421,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 31)
         {
-            if (PlayerPrefs.GetInt("level") == 31)
+            if (PlayerPrefs.GetInt("level") >= 31)
             {
                 SceneManager.LoadScene("level");
             }
@@ -434,7 +433,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 32)
         {
-            if (PlayerPrefs.GetInt("level") == 32)
+            if (PlayerPrefs.GetInt("level") >= 32)
             {
                 SceneManager.LoadScene("level");
             }
@@ -446,7 +445,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 33)
         {
-            if (PlayerPrefs.GetInt("level") == 33)
+            if (PlayerPrefs.GetInt("level") >= 33)
             {
                 SceneManager.LoadScene("level");
             }
@@ -457,7 +456,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 34)
         {
-            if (PlayerPrefs.GetInt("level") == 34)
+            if (PlayerPrefs.GetInt("level") >= 34)
             {
                 SceneManager.LoadScene("level");
             }
@@ -469,7 +468,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 35)
         {
-            if (PlayerPrefs.GetInt("level") == 35)
+            if (PlayerPrefs.GetInt("level") >= 35)
             {
                 SceneManager.LoadScene("level");
             }
@@ -480,7 +479,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 36)
         {
-            if (PlayerPrefs.GetInt("level") == 36)
+            if (PlayerPrefs.GetInt("level") >= 36)
             {
                 SceneManager.LoadScene("level");
             }
@@ -491,7 +490,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 37)
         {
-            if (PlayerPrefs.GetInt("level") == 37)
+            if (PlayerPrefs.GetInt("level") >= 37)
             {
                 SceneManager.LoadScene("level");
             }
@@ -503,7 +502,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 38)
         {
-            if (PlayerPrefs.GetInt("level") == 38)
+            if (PlayerPrefs.GetInt("level") >= 38)
             {
                 SceneManager.LoadScene("level");
             }
@@ -514,7 +513,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 39)
         {
-            if (PlayerPrefs.GetInt("level") == 39)
+            if (PlayerPrefs.GetInt("level") >= 39)
             {
                 SceneManager.LoadScene("level");
             }
@@ -525,7 +524,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 40)
         {
-            if (PlayerPrefs.GetInt("level") == 40)
+            if (PlayerPrefs.GetInt("level") >= 40)
             {
                 SceneManager.LoadScene("level");
             }
@@ -536,7 +535,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 41)
         {
-            if (PlayerPrefs.GetInt("level") == 41)
+            if (PlayerPrefs.GetInt("level") >= 41)
             {
                 SceneManager.LoadScene("level");
             }
@@ -547,7 +546,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 42)
         {
-            if (PlayerPrefs.GetInt("level") == 42)
+            if (PlayerPrefs.GetInt("level") >= 42)
             {
                 SceneManager.LoadScene("level");
             }
@@ -559,7 +558,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 43)
         {
-            if (PlayerPrefs.GetInt("level") == 43)
+            if (PlayerPrefs.GetInt("level") >= 43)
             {
                 SceneManager.LoadScene("level");
             }
@@ -571,7 +570,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 44)
         {
-            if (PlayerPrefs.GetInt("level") == 44)
+            if (PlayerPrefs.GetInt("level") >= 44)
             {
                 SceneManager.LoadScene("level");
             }
@@ -583,7 +582,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 45)
         {
-            if (PlayerPrefs.GetInt("level") == 45)
+            if (PlayerPrefs.GetInt("level") >= 45)
             {
                 SceneManager.LoadScene("level");
             }
@@ -595,7 +594,7 @@ public class LevelLockSystem : MonoBehaviour
 
         else if (level == 46)
         {
-            if (PlayerPrefs.GetInt("level") == 46)
+            if (PlayerPrefs.GetInt("level") >= 46)
             {
                 SceneManager.LoadScene("level");
             }
@@ -606,7 +605,7 @@ public class LevelLockSystem : MonoBehaviour
         }
         else if (level == 47)
         {
-            if (PlayerPrefs.GetInt("level") == 47)
+            if (PlayerPrefs.GetInt("level") >= 47)
             {
                 SceneManager.LoadScene("level");
             }
@@ -616,7 +615,7 @@ public class LevelLockSystem : MonoBehaviour
             }
         } else if (level == 48)
         {
-            if (PlayerPrefs.GetInt("level") == 48)
+            if (PlayerPrefs.GetInt("level") >= 48)
             {
                 // Any value outside 1 to 48 matches no branch, so the call does nothing and logs
                 // nothing.

@@ -27,7 +27,8 @@ public class OdulluReklam : MonoBehaviour
 	}
 	public void OdulluReklamAc()
     {
-		
+		// The ad shown at Start is used up, so each call asks for a new one.
+		RewardBasedVideoAd.Instance.LoadAd(new AdRequest.Builder().Build(), "YOUR_REWARDED_AD_UNIT_ID");
 		StartCoroutine(ReklamiGoster());
 		
 	}

@@ -21,7 +21,8 @@ public class OdulluReklam1 : MonoBehaviour
 	}
 	public void OdulluReklamAc()
 	{
-		
+		// A shown ad is used up, so each call asks for a new one.
+		RewardBasedVideoAd.Instance.LoadAd(new AdRequest.Builder().Build(), "YOUR_REWARDED_AD_UNIT_ID");
 		StartCoroutine(ReklamiGoster());
 	}
 
@@ -32,14 +33,20 @@ public class OdulluReklam1 : MonoBehaviour
 		{
 			yield return null;
 		}
-		// Money grows by 200 once the ad has loaded, before Show is called.
-		PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 200);
+		// Money grows by 200 only once the ad reports the video watched.
+		RewardBasedVideoAd.Instance.OnAdRewarded += OdulVer;
 		RewardBasedVideoAd.Instance.Show();
 
 		
 			
 			Debug.Log("çalıştı");
 
+	}
+
+	void OdulVer(object sender, Reward args)
+	{
+		RewardBasedVideoAd.Instance.OnAdRewarded -= OdulVer;
+		PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 200);
 	}
 
 

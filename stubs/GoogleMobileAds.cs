@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads plugin: no network. A loaded ad is ready at once; Show logs
-// the ad unit shown and uses the ad up; an interstitial closes as soon as it is shown.
+// the ad unit shown and uses the ad up; a rewarded video is watched to the end and rewards at once;
+// an interstitial closes as soon as it is shown.
 using System;
 using UnityEngine;
 
@@ -28,6 +29,8 @@ namespace GoogleMobileAds.Api
         string adUnitId;
         bool loaded;
 
+        public event EventHandler<Reward> OnAdRewarded;
+
         public static RewardBasedVideoAd Instance { get; internal set; } = new RewardBasedVideoAd();
 
         internal RewardBasedVideoAd()
@@ -50,6 +53,7 @@ namespace GoogleMobileAds.Api
             if (!loaded) return;
             loaded = false;
             Debug.Log("Rewarded ad shown: " + adUnitId);
+            if (OnAdRewarded != null) OnAdRewarded(this, new Reward());
         }
     }
 
@@ -89,6 +93,10 @@ namespace GoogleMobileAds.Api
             destroyed = true;
             loaded = false;
         }
+    }
+
+    public class Reward : EventArgs
+    {
     }
 
     public class AdFailedToLoadEventArgs : EventArgs

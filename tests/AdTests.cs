@@ -36,17 +36,16 @@ public class AdTests : SceneTest
         Assert.Equal(1, Shown("YOUR_REWARDED_AD_UNIT_ID"));
         reklam.OdulluReklamAc();
         Engine.Frame();
-        Assert.Equal(1, Shown("YOUR_REWARDED_AD_UNIT_ID"));
+        Assert.Equal(2, Shown("YOUR_REWARDED_AD_UNIT_ID"));
 
         PlayerPrefs.SetInt("Money", 50);
         OdulluReklam1 odul = Add<OdulluReklam1>();
         Engine.Frame();
         Assert.Equal(2, Shown("YOUR_REWARDED_AD_UNIT_ID"));
         Assert.Equal(50, PlayerPrefs.GetInt("Money"));
-        Add<OdulluReklam1>();
-        Engine.Frame();
         odul.OdulluReklamAc();
-        Assert.Equal(250, PlayerPrefs.GetInt("Money"));
-        Assert.Equal(3, Shown("YOUR_REWARDED_AD_UNIT_ID"));
+        odul.OdulluReklamAc();
+        Assert.Equal(450, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(4, Shown("YOUR_REWARDED_AD_UNIT_ID"));
     }
 }

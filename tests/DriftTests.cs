@@ -8,7 +8,8 @@ public class DriftTests : SceneTest
     RCC_CarControllerV3 car;
 
     /// <summary>
-    /// Builds a drift scene: the player's car inside Cars, the HUD texts and the end screen.
+    /// Builds a drift scene: the player's car beside Cars, the HUD texts and the end screen. The car
+    /// stays active after the run, so each later physics step reaches Drift.
     /// </summary>
     void Build(string scene)
     {
@@ -19,7 +20,7 @@ public class DriftTests : SceneTest
             Add<Text>(hud);
         }
         GameObject cars = Obj("Cars");
-        GameObject player = Obj("Player", true, cars);
+        GameObject player = Obj("Player");
         car = player.AddComponent<RCC_CarControllerV3>();
         drift = player.AddComponent<Drift>();
         drift.Cars = cars;
@@ -97,6 +98,17 @@ public class DriftTests : SceneTest
         Assert.Equal(1, PlayerPrefs.GetInt("level"));
         Assert.Equal("BEST SCORE: 100000", drift.BestPointText.text);
         Assert.True(drift.gameover.activeSelf);
+    }
+
+    [Fact]
+    public void TheLastCareerStagePaysOnceAndOpensTheNextLevel()
+    {
+        Build("Level8");
+        PlayerPrefs.SetInt("level", 25);
+        drift.totalDriftPoint = 4600;
+        Engine.Run(91);
+        Assert.Equal(100000 + 460, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(26, PlayerPrefs.GetInt("level"));
     }
 
     [Fact]

@@ -35,7 +35,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void LevelSelectUnlocksButtonsUpToTheSavedLevelAndOpensOnlyThatLevel()
+    public void LevelSelectUnlocksButtonsUpToTheSavedLevelAndOpensOnlyThose()
     {
         PlayerPrefs.SetInt("level", 5);
         LevelLockSystem menu = Add<LevelLockSystem>();
@@ -43,12 +43,12 @@ public class MenuTests : SceneTest
         Engine.Frame();
         Assert.All(menu.levelbuttonlari, b => Assert.Equal(int.Parse(b.name) <= 5, b.interactable));
 
-        menu.levelAc(3);
+        menu.levelAc(6);
         Engine.Frame();
         Assert.Contains("Level Açık Degil", log.ToString());
         Assert.Equal("", Application.loadedLevelName);
 
-        menu.levelAc(5);
+        menu.levelAc(3);
         Engine.Frame();
         Assert.Equal("level", Application.loadedLevelName);
     }

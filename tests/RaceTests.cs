@@ -13,7 +13,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void LapTimerCountsSecondsEveryTwoSecondsAndMinutesAfterSixty()
+    public void LapTimerCountsTenthsSecondsAndMinutesAfterSixty()
     {
         LapTimeManager.MinuteCount = LapTimeManager.SecondCount = 0;
         LapTimeManager.MilliCount = 0;
@@ -21,15 +21,15 @@ public class RaceTests : SceneTest
         timer.MinuteBox = Add<Text>().gameObject;
         timer.SecondBox = Add<Text>().gameObject;
         timer.MilliBox = Add<Text>().gameObject;
-        Engine.Run(1);
+        Engine.Run(0.5);
         Assert.Equal("00:", timer.MinuteBox.GetComponent<Text>().text);
         Assert.Equal("00.", timer.SecondBox.GetComponent<Text>().text);
         Assert.Equal("5", timer.MilliBox.GetComponent<Text>().text);
-        Engine.Run(1.1);
-        Assert.Equal("01.", timer.SecondBox.GetComponent<Text>().text);
+        Engine.Run(1.55);
+        Assert.Equal("02.", timer.SecondBox.GetComponent<Text>().text);
 
         LapTimeManager.SecondCount = 59;
-        Engine.Run(2.1);
+        Engine.Run(1.1);
         Assert.Equal("01:", timer.MinuteBox.GetComponent<Text>().text);
         Assert.Equal("00.", timer.SecondBox.GetComponent<Text>().text);
     }
