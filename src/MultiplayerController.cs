@@ -14,15 +14,12 @@ public class MultiplayerController : NetworkBehaviour
         }
     }
 
-    private void UNetVersion() { }
-
     /// <summary>
     /// Writes nothing and returns false, so no state change is reported for syncing.
     /// </summary>
-    public override bool OnSerialize(NetworkWriter writer, bool forceAll)
+    public override bool OnSerialize(NetworkWriter writer, bool initialState)
     {
-        bool newVariable = false;
-        return newVariable;
+        return false;
     }
     public override void OnDeserialize(NetworkReader reader, bool initialState)
     {
