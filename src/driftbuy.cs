@@ -32,8 +32,6 @@ using UnityEngine;
 
         void Start()
         {
-            // Best score is read here and shown each frame by Update.
-            int bestpoint = PlayerPrefs.GetInt("DriftBestPoint");
             // A map counts as unlocked when its key exists at all, whatever its value, and Money
             // is also set.
             if (PlayerPrefs.HasKey("DriftMap0") && PlayerPrefs.HasKey("Money"))
@@ -127,7 +125,6 @@ using UnityEngine;
             // Re-read every frame so money added elsewhere, such as by ads or coins, shows up
             // here.
             userMoney = PlayerPrefs.GetInt("Money");
-            int bestpoint = PlayerPrefs.GetInt("DriftBestPoint");
             bestPoint.text = "BEST SCORE: " + PlayerPrefs.GetInt("DriftBestPoint");
         }
 

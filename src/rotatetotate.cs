@@ -6,7 +6,6 @@ public class rotatetotate : MonoBehaviour {
     private RectTransform rectComponent;
     private Image imageComp;
 
-    private bool up;
     public float rotateSpeed = 200f;
 
 	// Use this for initialization
