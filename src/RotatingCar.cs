@@ -11,8 +11,7 @@ public class RotatingCar : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The X term is always zero; the car turns 0.2 degrees per frame, so speed follows frame
-        // rate.
-        transform.Rotate(new Vector3(Time.deltaTime * 0f, 0.2f, 0f));
+        // The car turns 0.2 degrees per frame, so speed follows frame rate.
+        transform.Rotate(new Vector3(0f, 0.2f, 0f));
     }
 }

@@ -19,6 +19,6 @@ public class camerastable : MonoBehaviour
         CarZ = TheCar.transform.eulerAngles.z;
         // Keeps only the car's yaw; pitch and roll are zeroed so the camera stays level while the
         // car tilts.
-        transform.eulerAngles = new Vector3(CarX - CarX, CarY , CarZ - CarZ);
+        transform.eulerAngles = new Vector3(0, CarY, 0);
     }
 }
